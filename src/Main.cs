@@ -123,9 +123,9 @@ public class Main : MonoBehaviour {
             }
         }
 
-        // Distance from rest over the distance from rest to the band's edge. At 100° this is 22/29
+        // Distance from the band's upper edge over the band's width. At 100° this is 22/29
         // ≈ 0.76, giving 0.76 in band 0–1.
-        k = Mathf.Abs((fixedAngle - resultBorders.y) / (currentAngleBorders.y - resultBorders.y));
+        k = Mathf.Abs((fixedAngle - currentAngleBorders.x) / (currentAngleBorders.y - currentAngleBorders.x));
         result = Mathf.Lerp(resultValueHelper[resultValueIndex].x, resultValueHelper[resultValueIndex].y, k);
         result = Mathf.Clamp(result, 0, 100);
 

@@ -90,4 +90,19 @@ public class MainTests {
         }
         Assert.True(main.resultValue < 0);
     }
+
+    [Fact]
+    public void LabelReadsAcrossEachBand() {
+        main.arrowSpeed = 0;
+        main.stepTime = 0.02f;
+        main.GenerateResult();
+        loop.Frame();
+        float[] angles = { 100, 62, -93, -94, -108 };
+        string[] readings = { "0.76", "5.00", "75.00", "75.00", "87.50" };
+        for (int i = 0; i < angles.Length; i++) {
+            main.arrow.localEulerAngles = new Vector3(0, 0, angles[i]);
+            loop.Frame();
+            Assert.Equal(readings[i], main.resultLabel.text);
+        }
+    }
 }
