@@ -11,8 +11,10 @@ int[] pressFrames = args.Select(seconds => (int)Math.Round(float.Parse(seconds, 
 Main main = new Main { arrow = new Transform(), resultLabel = new UILabel() };
 main.arrow.localEulerAngles = new Vector3(0, 0, main.resultBorders.y);
 EngineLoop loop = new EngineLoop(main, step);
+int lastPress = pressFrames.DefaultIfEmpty().Max();
+string NeedleAndLabel() => "needle " + main.arrow.eulerAngles.z.ToString("0.00", CultureInfo.InvariantCulture) + ", label " + main.resultLabel.text;
 
-for (int frame = 0; frame <= pressFrames.DefaultIfEmpty().Max() || main.playStarted || main.angle < main.resultBorders.y; frame++) {
+for (int frame = 0; frame <= lastPress || main.playStarted || main.angle < main.resultBorders.y; frame++) {
     string time = (frame * step).ToString("0.00", CultureInfo.InvariantCulture) + " s: ";
     if (pressFrames.Contains(frame)) {
         Console.WriteLine(time + "press" + (main.playStarted ? " (ignored during a swing)" : ""));
@@ -21,8 +23,7 @@ for (int frame = 0; frame <= pressFrames.DefaultIfEmpty().Max() || main.playStar
     int index = main.currentStepIndex;
     loop.Frame();
     if (main.currentStepIndex != index) {
-        Console.WriteLine(time + "target " + main.pointersArray[index].ToString("0.00", CultureInfo.InvariantCulture)
-            + ", needle " + main.arrow.eulerAngles.z.ToString("0.00", CultureInfo.InvariantCulture) + ", label " + main.resultLabel.text);
+        Console.WriteLine(time + "target " + main.pointersArray[index].ToString("0.00", CultureInfo.InvariantCulture) + ", " + NeedleAndLabel());
     }
 }
-Console.WriteLine("Ended: needle " + main.arrow.eulerAngles.z.ToString("0.00", CultureInfo.InvariantCulture) + ", label " + main.resultLabel.text);
+Console.WriteLine("Ended: " + NeedleAndLabel());
