@@ -37,6 +37,8 @@ public class MainTests {
 
     [Fact]
     public void PressPlaysWholeSwing() {
+        // Fast enough to cover the largest step, three offsets of up to 244/9°, within stepTime.
+        main.arrowSpeed = 90;
         main.GenerateResult();
         float rest = main.resultBorders.y;
         float result = main.resultValue;
@@ -54,7 +56,7 @@ public class MainTests {
         List<float> needles = PlaySwing();
         Assert.Equal(targets.Length, needles.Count);
         for (int i = 1; i < targets.Length; i++) {
-            Assert.Equal(targets[i - 1], needles[i], 2);
+            Assert.Equal(targets[i - 1], needles[i], 0.001f);
         }
         Assert.InRange(float.Parse(main.resultLabel.text), 0, 100);
         Assert.Equal(0, main.currentStepIndex);
